@@ -269,6 +269,7 @@ namespace AccessToExcel {
             this.DataGridView1.ReadOnly = true;
             this.DataGridView1.Size = new System.Drawing.Size(10, 135);
             this.DataGridView1.TabIndex = 6;
+            this.DataGridView1.Visible = false;
             // 
             // Convert
             // 
