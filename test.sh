@@ -10,5 +10,7 @@ if [ -n "$missing" ]; then
   DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y -qq $missing
 fi
 dotnet build tests/AccessToExcel.Tests.csproj
-# Convert.cs builds its paths with "\": MONO_IOMAP=all lets Mono take them as "/".
-MONO_IOMAP=all xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/bin/Debug/net48/AccessToExcel.Tests.dll -noshadow
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+# Convert.cs builds its paths with "\": MONO_IOMAP=all lets Mono take them as "/". A new HOME
+# keeps the file dialogs from starting in a folder that an earlier run remembered (~/.mono).
+HOME=$(mktemp -d) MONO_IOMAP=all timeout 600 xvfb-run -a mono "$runner" tests/bin/Debug/net48/AccessToExcel.Tests.dll -noshadow

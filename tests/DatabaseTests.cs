@@ -12,7 +12,7 @@ namespace AccessToExcel.Tests {
             using (User user = new User()) {
                 Form1 main = user.Open(User.Shop);
                 main.Button1.PerformClick();
-                Assert.Equal(1, Form1.TreeView1.Nodes.Count);
+                Assert.Single(Form1.TreeView1.Nodes);
                 Assert.Equal(new[] { "Customers", "Order Details", "Orders" }, Form1.TreeView1.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
                 Assert.Equal("Shop", Form1.fname);
                 Assert.Equal(3, Form2.tblArray.Count);
@@ -42,7 +42,7 @@ namespace AccessToExcel.Tests {
                 Form1 main = user.Open(User.Shop);
                 user.FileName = file;
                 main.Button1.PerformClick();
-                Assert.Equal(0, Form1.TreeView1.Nodes.Count);
+                Assert.Empty(Form1.TreeView1.Nodes);
                 Assert.Equal(new[] { "Couldn't open database." }, user.Messages);
             }
         }
