@@ -78,8 +78,9 @@ namespace AccessToExcel {
                     fname = System.IO.Path.GetFileNameWithoutExtension(file);
                     TreeNode root = TreeView1.Nodes.Add(System.IO.Path.GetFileName(file));
                     foreach (DataRow row in tables.Rows) {
-                        Form2.tblArray.Add(row["TABLE_NAME"].ToString());
-                        root.Nodes.Add(row["TABLE_NAME"].ToString());
+                        string table = row["TABLE_NAME"].ToString();
+                        Form2.tblArray.Add(table);
+                        root.Nodes.Add(table);
                     }
                     root.Expand();
                 }
