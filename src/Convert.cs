@@ -17,9 +17,6 @@ namespace AccessToExcel {
         public Convert() : base() {
             this.Load += new System.EventHandler(this.Convert_Load);
             incriment = 0;
-            // Creating this Application starts an Excel process as soon as the form is built, even
-            // if nothing is exported.
-            ExcelApp = new Microsoft.Office.Interop.Excel.Application();
             // misValue stands for omitted optional COM arguments in the Close calls.
             misValue = System.Reflection.Missing.Value;
             //This call is required by the Windows Form Designer.
@@ -322,7 +319,14 @@ namespace AccessToExcel {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
+                System.EventHandler value1 = new System.EventHandler(this.RadioButton1_CheckedChanged);
+                if ((this._RadioButton2 != null)) {
+                    this._RadioButton2.CheckedChanged -= value1;
+                }
                 this._RadioButton2 = value;
+                if ((this._RadioButton2 != null)) {
+                    this._RadioButton2.CheckedChanged += value1;
+                }
             }
         }
         private System.Windows.Forms.RadioButton _RadioButton2;
@@ -750,6 +754,8 @@ namespace AccessToExcel {
             TreeNode node;
             string sortie = TextBox1.Text;
             ProgressBar1.Value = 0;
+            // Maximum starts at the count of tblArray, so Value never passes it.
+            ProgressBar1.Maximum = Form2.tblArray.Count;
             if ((sortie != "")) {
               // Only the children of the first root node are visited, and only checked ones are
               // exported; RadioButton5 means .xls and otherwise .xlsx is used.
@@ -762,10 +768,7 @@ namespace AccessToExcel {
                     // The grid is filled first because the export methods read the rows from
                     // DataGridView1, not from the database.
                     treeprivew(Table, Form2.Con);
-                    // This Application and workbook are replaced inside the export method, which
-                    // starts its own Excel; the ones made here are never closed.
-                    ExcelApp = new Microsoft.Office.Interop.Excel.Application();
-                    WorkBook = ExcelApp.Workbooks.Add(1);
+                    // The export method starts its own Excel and quits it when the file is saved.
                     Exportto_xls_ToTab(Table, sortie, Form2.Con);
                     ProgressBar1.Value = (ProgressBar1.Value + 1);
                   }
@@ -775,8 +778,6 @@ namespace AccessToExcel {
                     string Table = node.Text;
                     Label3.Text = "Please Wait....";
                     treeprivew(Table, Form2.Con);
-                    ExcelApp = new Microsoft.Office.Interop.Excel.Application();
-                    WorkBook = ExcelApp.Workbooks.Add(1);
                     Exportto_xlsx(Table, sortie, Form2.Con);
                     ProgressBar1.Value = (ProgressBar1.Value + 1);
                   }
@@ -788,9 +789,8 @@ namespace AccessToExcel {
               if ((incriment < ProgressBar1.Maximum)) {
                 ProgressBar1.Maximum = incriment;
               }
-              // Completion is judged against the count of tblArray, as in the single-workbook
-              // export.
-              ProgressBar1.Maximum = Form2.tblArray.Count;
+              // Completion is judged against the number of checked tables, as in the
+              // single-workbook export.
               if ((ProgressBar1.Maximum == ProgressBar1.Value)) {
                 Label3.Text = "Conversion Process Completed";
                 MessageBox.Show("Export Access To Excel is completed", "caldeVik Convert Access To Excel Completed", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -810,10 +810,8 @@ namespace AccessToExcel {
             // whose Text is its name.
             num = AccessToExcel.Form1.TreeView1.Nodes[0].Nodes.Count;
             ProgressBar1.Value = 0;
+            ProgressBar1.Maximum = Form2.tblArray.Count;
             if ((Operators.CompareString(sortie, "", false) != 0)) {
-                // This Application is replaced on the next line by the one created through its
-                // ProgID, and both start an Excel process.
-                ExcelApp = new Microsoft.Office.Interop.Excel.Application();
                 // Create the Excel object
                 ExcelApp = ((Microsoft.Office.Interop.Excel.Application)(Interaction.CreateObject("Excel.Application", "")));
                 // Creating WorkBook because WorkBook Is Where the Excel saving happens
@@ -840,10 +838,10 @@ namespace AccessToExcel {
                           // checked last ends up as the first sheet, and the sheets the workbook
                           // starts with stay in the file.
                           xlNewSheet = ((Microsoft.Office.Interop.Excel.Worksheet)(ExcelApp.Worksheets.Add(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value)));
-                          // Excel rejects sheet names longer than 31 characters, names with
-                          // characters such as / \ ? * [ ], and names already used in the
-                          // workbook, so such tables fail here.
-                          xlNewSheet.Name = Table;
+                          // Excel rejects sheet names longer than 31 characters and names with
+                          // the characters : \ / ? * [ ], so those become "_" and the name is cut
+                          // to 31 characters.
+                          xlNewSheet.Name = System.Text.RegularExpressions.Regex.Replace(Table, @"[:\\/?*\[\]]", "_").Substring(0, Math.Min(Table.Length, 31));
                           int i = 1;
                           // Row 1 holds the grid column headers, with Excel columns counted from 1
                           // while grid columns are counted from 0.
@@ -894,7 +892,7 @@ namespace AccessToExcel {
                           treeprivew(Table, Form2.Con);
                           Form2.Con.Open();
                           xlNewSheet = ((Microsoft.Office.Interop.Excel.Worksheet)(ExcelApp.Worksheets.Add(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value)));
-                          xlNewSheet.Name = Table;
+                          xlNewSheet.Name = System.Text.RegularExpressions.Regex.Replace(Table, @"[:\\/?*\[\]]", "_").Substring(0, Math.Min(Table.Length, 31));
                           int j = 1;
                           foreach (DataGridViewColumn col in DataGridView1.Columns) {
                               xlNewSheet.Cells[1, j] = col.HeaderText;
@@ -923,11 +921,8 @@ namespace AccessToExcel {
                     WorkBook.Close(true, misValue, misValue);
                     ExcelApp.Quit();
                 }
-                // Maximum is reset to the count of tblArray, so the completion message only
-                // appears when the number of exported tables equals that count.
-                ProgressBar1.Maximum = Form2.tblArray.Count;
-                // With fewer tables checked than tblArray holds, Value stays below Maximum and no
-                // completion message is shown.
+                // Maximum was lowered to the number of exported tables, so the completion message
+                // appears once every checked table is written.
                 if ((ProgressBar1.Maximum == ProgressBar1.Value)) {
                     Label3.Text = "Conversion Process Completed";
                     MessageBox.Show("Export Access To Excel is completed", "caldeVik Access to Excel converter", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -943,7 +938,12 @@ namespace AccessToExcel {
             // brackets still form one identifier; this opens and closes Cn itself, so Cn must be
             // closed on entry or Open throws.
             dc = new OleDbDataAdapter(("SELECT * FROM [" + Table.Replace("]", "]]") + "]"), Cn);
-            dc.Fill(ds, Table);
+            try {
+                dc.Fill(ds, Table);
+            }
+            finally {
+                Cn.Close();
+            }
             DataGridView1.DataSource = null;
             // DataMember is set while DataSource is null and the DataSet is bound afterwards, so
             // the grid shows the table filled under the same name as the current table.

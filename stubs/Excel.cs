@@ -98,7 +98,13 @@ namespace Microsoft.Office.Interop.Excel {
     
     public class Worksheet {
         
-        public string Name { get; set; }
+        private string name;
+        
+        // Like Excel, refuses a name longer than 31 characters or holding : \ / ? * [ ].
+        public string Name {
+            get { return name; }
+            set { NPOI.SS.Util.WorkbookUtil.ValidateSheetName(value); name = value; }
+        }
         
         public Range Cells { get; } = new Range();
     }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using NPOI.SS.UserModel;
 using Xunit;
@@ -14,10 +15,12 @@ namespace AccessToExcel.Tests {
         
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         
-        // Opens Shop.mdb in the main window, checks the given tables and opens the Convert window
+        private string database = User.Shop;
+        
+        // Opens database (Shop.mdb) in the main window, checks the given tables and opens the Convert window
         // with the path box set to folder.
         private Convert Prepare(User user, params string[] tables) {
-            Form1 main = user.Open(User.Shop);
+            Form1 main = user.Open(database);
             foreach (TreeNode node in Form1.TreeView1.Nodes[0].Nodes) {
                 node.Checked = tables.Contains(node.Text);
             }
@@ -49,8 +52,8 @@ namespace AccessToExcel.Tests {
                 Assert.Equal(new[] { "Orders", "Customers", "Sheet1" }, SheetNames(file));
                 Assert.Equal(new[] { "Id|Name|City", "1|Ann|Oslo", "2|Bob|", "3|Chloé Dupont|Zürich" }, Read(file, 1));
                 Assert.Equal(11, Read(file, 0).Length);
-                Assert.StartsWith(Demo, user.Messages.Single());
-                Assert.Equal(2, convert.ProgressBar1.Value);
+                Assert.StartsWith(Demo, user.Messages[0]);
+                Assert.Equal(Completed, user.Messages[1]);
             }
         }
         
@@ -89,6 +92,21 @@ namespace AccessToExcel.Tests {
         }
         
         [Fact]
+        public void PerDatabaseNamesSheetsWithinExcelsRules() {
+            // A copy of Shop.mdb whose table Order Details is named Order/Details, as Access allows.
+            database = Path.Combine(folder, "Slash.mdb");
+            Encoding bytes = Encoding.GetEncoding("iso-8859-1");
+            File.WriteAllText(database, bytes.GetString(File.ReadAllBytes(User.Shop)).Replace("r\0 \0D\0", "r\0/\0D\0"), bytes);
+            using (User user = new User()) {
+                Convert convert = Prepare(user, "Order/Details");
+                convert.RadioButton1.PerformClick();
+                convert.Button2.PerformClick();
+                Assert.Equal(new[] { "Order_Details", "Sheet1" }, SheetNames(Path.Combine(folder, "Slash.xls")));
+                Assert.Equal(Completed, user.Messages[1]);
+            }
+        }
+        
+        [Fact]
         public void PerTableXlsxWritesCheckedTablesOnly() {
             using (User user = new User()) {
                 Convert convert = Prepare(user, "Order Details");
@@ -98,7 +116,7 @@ namespace AccessToExcel.Tests {
                 string file = Path.Combine(folder, "Order Details.xlsx");
                 Assert.Equal(new[] { file }, Directory.GetFiles(folder));
                 Assert.Equal(new[] { "Line|Item", "1|Widget", "2|Gadget, large" }, Read(file, 0));
-                Assert.StartsWith(Demo, user.Messages.Single());
+                Assert.Equal(Completed, user.Messages[1]);
             }
         }
         

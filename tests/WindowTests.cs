@@ -36,6 +36,19 @@ namespace AccessToExcel.Tests {
         }
         
         [Fact]
+        public void PerTablePickedFirstEnablesItsFormatGroup() {
+            using (User user = new User()) {
+                Convert convert = new Convert();
+                convert.ActiveControl = convert.TextBox1;
+                convert.Show();
+                Assert.False(convert.RadioButton1.Checked);
+                convert.RadioButton2.PerformClick();
+                Assert.False(convert.GroupBox3.Enabled);
+                Assert.True(convert.GroupBox4.Enabled);
+            }
+        }
+        
+        [Fact]
         public void CancelClosesConvert() {
             using (User user = new User()) {
                 Convert convert = user.Convert(user.Start());
