@@ -942,6 +942,8 @@ namespace AccessToExcel {
                 dc.Fill(ds, Table);
             }
             finally {
+                // The grid keeps its rows after the connection closes, because Fill has already
+                // copied them into the DataSet.
                 Cn.Close();
             }
             DataGridView1.DataSource = null;
@@ -949,9 +951,6 @@ namespace AccessToExcel {
             // the grid shows the table filled under the same name as the current table.
             DataGridView1.DataMember = Table;
             DataGridView1.DataSource = ds;
-            // The grid keeps its rows after the connection closes, because Fill has already copied
-            // them into the DataSet.
-            Cn.Close();
             dc.Dispose();
             ds.Dispose();
         }

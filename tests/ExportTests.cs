@@ -17,8 +17,8 @@ namespace AccessToExcel.Tests {
         
         private string database = User.Shop;
         
-        // Opens database (Shop.mdb) in the main window, checks the given tables and opens the Convert window
-        // with the path box set to folder.
+        // Opens database (Shop.mdb unless a test sets another) in the main window, checks the given
+        // tables and opens the Convert window with the path box set to folder.
         private Convert Prepare(User user, params string[] tables) {
             Form1 main = user.Open(database);
             foreach (TreeNode node in Form1.TreeView1.Nodes[0].Nodes) {

@@ -24,27 +24,18 @@ namespace AccessToExcel.Tests {
                 Convert convert = new Convert();
                 bool[] onLoad = null;
                 convert.Load += (sender, e) => onLoad = new[] { convert.GroupBox3.Enabled, convert.GroupBox4.Enabled };
+                // The first focus goes to the path box, so Excel Per Database is not checked by
+                // taking it and Excel Per Table is the first method picked.
+                convert.ActiveControl = convert.TextBox1;
                 convert.Show();
                 Assert.Equal(new[] { false, false }, onLoad);
+                Assert.False(convert.RadioButton1.Checked);
                 convert.RadioButton2.PerformClick();
                 Assert.False(convert.GroupBox3.Enabled);
                 Assert.True(convert.GroupBox4.Enabled);
                 convert.RadioButton1.PerformClick();
                 Assert.True(convert.GroupBox3.Enabled);
                 Assert.False(convert.GroupBox4.Enabled);
-            }
-        }
-        
-        [Fact]
-        public void PerTablePickedFirstEnablesItsFormatGroup() {
-            using (User user = new User()) {
-                Convert convert = new Convert();
-                convert.ActiveControl = convert.TextBox1;
-                convert.Show();
-                Assert.False(convert.RadioButton1.Checked);
-                convert.RadioButton2.PerformClick();
-                Assert.False(convert.GroupBox3.Enabled);
-                Assert.True(convert.GroupBox4.Enabled);
             }
         }
         
