@@ -634,7 +634,7 @@ namespace AccessToExcel {
             string foldername;
             foldername = "caldevik_AccessToExcel_";
             if ((FolderBrowserDialog1.ShowDialog() == DialogResult.OK)) {
-                TextBox1.Text = FolderBrowserDialog1.SelectedPath.ToString();
+                TextBox1.Text = FolderBrowserDialog1.SelectedPath;
                 // creating new sub folder
                 System.IO.DirectoryInfo fol = new System.IO.DirectoryInfo(TextBox1.Text + "\\" + foldername + System.DateTime.Now.ToString("hhmmss"));
                 if ((fol.Exists == false)) {
@@ -676,7 +676,6 @@ namespace AccessToExcel {
         /// Sortie\Table.xls; Cn is not used, and the return value is always null.
         /// </summary>
         public object Exportto_xls_ToTab(string Table, string Sortie, System.Data.OleDb.OleDbConnection Cn) {
-            object functionReturnValue = null;
             // declare just a standard new row/col variable for for loops
             int x = 0;
             int i = 0;
@@ -708,7 +707,7 @@ namespace AccessToExcel {
              // show errors in a popup
              Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
             }
-      return functionReturnValue;
+      return null;
         }
 
         /// <summary>
@@ -716,7 +715,6 @@ namespace AccessToExcel {
         /// which takes it from the file extension.
         /// </summary>
         public object Exportto_xlsx(string Table, string Sortie, System.Data.OleDb.OleDbConnection Cn) {
-            object functionReturnValue = null;
             // declare just a standard new row/col variable for for loops
             int x = 0;
             int i = 0;
@@ -746,12 +744,11 @@ namespace AccessToExcel {
              // show errors in a popup
              Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
             }
-            return functionReturnValue;
+            return null;
         }
 
       // Export Table
         public void ExporttoExceltable() {
-            TreeNode node;
             string sortie = TextBox1.Text;
             ProgressBar1.Value = 0;
             // Maximum starts at the count of tblArray, so Value never passes it.
@@ -759,8 +756,7 @@ namespace AccessToExcel {
             if ((sortie != "")) {
               // Only the children of the first root node are visited, and only checked ones are
               // exported; RadioButton5 means .xls and otherwise .xlsx is used.
-              foreach (TreeNode node_loopVariable in AccessToExcel.Form1.TreeView1.Nodes[0].Nodes) {
-                node = node_loopVariable;
+              foreach (TreeNode node in AccessToExcel.Form1.TreeView1.Nodes[0].Nodes) {
                 if ((RadioButton5.Checked == true)) {
                   if (node.Checked) {
                     string Table = node.Text;
@@ -801,17 +797,12 @@ namespace AccessToExcel {
 
       // Export DataBase
         public void ExportToExcelDatabase() {
-            int num;
             string fname;
-            TreeNode node;
             Microsoft.Office.Interop.Excel.Worksheet xlNewSheet;
             string sortie = TextBox1.Text;
-            // num holds the count of table nodes; every node under the first root node is a table
-            // whose Text is its name.
-            num = AccessToExcel.Form1.TreeView1.Nodes[0].Nodes.Count;
             ProgressBar1.Value = 0;
             ProgressBar1.Maximum = Form2.tblArray.Count;
-            if ((Operators.CompareString(sortie, "", false) != 0)) {
+            if ((sortie != "")) {
                 // Create the Excel object
                 ExcelApp = ((Microsoft.Office.Interop.Excel.Application)(Interaction.CreateObject("Excel.Application", "")));
                 // Creating WorkBook because WorkBook Is Where the Excel saving happens
@@ -824,8 +815,7 @@ namespace AccessToExcel {
                     // *************************
                     // XLS
                     // *************************
-                    foreach (TreeNode node_loopVariable in AccessToExcel.Form1.TreeView1.Nodes[0].Nodes) {
-                        node = node_loopVariable;
+                    foreach (TreeNode node in AccessToExcel.Form1.TreeView1.Nodes[0].Nodes) {
                         if (node.Checked) {
                           string Table = node.Text;
                           Label3.Text = "Please Wait....";
@@ -884,8 +874,7 @@ namespace AccessToExcel {
                     // *************************
                     // XLSX
                     // *************************
-                    foreach (TreeNode node_loopVariable in AccessToExcel.Form1.TreeView1.Nodes[0].Nodes) {
-                        node = node_loopVariable;
+                    foreach (TreeNode node in AccessToExcel.Form1.TreeView1.Nodes[0].Nodes) {
                         if (node.Checked) {
                           string Table = node.Text;
                           Label3.Text = "Please Wait....";
