@@ -16,7 +16,7 @@ namespace AccessToExcel {
         
         public Convert() : base() {
             this.Load += new System.EventHandler(this.Convert_Load);
-            incriment = 0;
+            exportedCount = 0;
             // misValue stands for omitted optional COM arguments in the Close calls.
             misValue = System.Reflection.Missing.Value;
             //This call is required by the Windows Form Designer.
@@ -595,7 +595,7 @@ namespace AccessToExcel {
         
         public OleDbConnection Con;
         
-        private int incriment;
+        private int exportedCount;
         
         private Workbook book;
         
@@ -763,7 +763,7 @@ namespace AccessToExcel {
                     Label3.Text = "Please Wait....";
                     // The grid is filled first because the export methods read the rows from
                     // DataGridView1, not from the database.
-                    treeprivew(Table, Form2.Con);
+                    PreviewTable(Table, Form2.Con);
                     // The export method starts its own Excel and quits it when the file is saved.
                     Exportto_xls_ToTab(Table, sortie, Form2.Con);
                     ProgressBar1.Value = (ProgressBar1.Value + 1);
@@ -773,17 +773,17 @@ namespace AccessToExcel {
                   if (node.Checked) {
                     string Table = node.Text;
                     Label3.Text = "Please Wait....";
-                    treeprivew(Table, Form2.Con);
+                    PreviewTable(Table, Form2.Con);
                     Exportto_xlsx(Table, sortie, Form2.Con);
                     ProgressBar1.Value = (ProgressBar1.Value + 1);
                   }
                 }
-                // incriment follows the number of tables exported so far and is used to bound
+                // exportedCount follows the number of tables exported so far and is used to bound
                 // Maximum after the loop.
-                incriment = ProgressBar1.Value;
+                exportedCount = ProgressBar1.Value;
               }
-              if ((incriment < ProgressBar1.Maximum)) {
-                ProgressBar1.Maximum = incriment;
+              if ((exportedCount < ProgressBar1.Maximum)) {
+                ProgressBar1.Maximum = exportedCount;
               }
               // Completion is judged against the number of checked tables, as in the
               // single-workbook export.
@@ -819,8 +819,8 @@ namespace AccessToExcel {
                         if (node.Checked) {
                           string Table = node.Text;
                           Label3.Text = "Please Wait....";
-                          treeprivew(Table, Form2.Con);
-                          // This Open runs after treeprivew has closed the connection, so the
+                          PreviewTable(Table, Form2.Con);
+                          // This Open runs after PreviewTable has closed the connection, so the
                           // connection is open while the sheet is built; the Close below runs for
                           // every node, checked or not.
                           Form2.Con.Open();
@@ -857,13 +857,13 @@ namespace AccessToExcel {
                         // Close on an already closed connection does nothing, so unchecked nodes
                         // pass through here without error.
                         Form2.Con.Close();
-                        incriment = ProgressBar1.Value;
+                        exportedCount = ProgressBar1.Value;
                     }
                     // Maximum is lowered to the number of exported tables only when that count is
                     // smaller, so Value never exceeds Maximum; with no checked tables the count is
                     // 0.
-                    if ((incriment < ProgressBar1.Maximum)) {
-                        ProgressBar1.Maximum = incriment;
+                    if ((exportedCount < ProgressBar1.Maximum)) {
+                        ProgressBar1.Maximum = exportedCount;
                     }
                     // xlExcel8 is the 97-2003 binary format matching the .xls extension; a sheet
                     // in that format holds at most 65,536 rows and 256 columns.
@@ -878,7 +878,7 @@ namespace AccessToExcel {
                         if (node.Checked) {
                           string Table = node.Text;
                           Label3.Text = "Please Wait....";
-                          treeprivew(Table, Form2.Con);
+                          PreviewTable(Table, Form2.Con);
                           Form2.Con.Open();
                           xlNewSheet = ((Microsoft.Office.Interop.Excel.Worksheet)(ExcelApp.Worksheets.Add(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value)));
                           xlNewSheet.Name = System.Text.RegularExpressions.Regex.Replace(Table, @"[:\\/?*\[\]]", "_").Substring(0, Math.Min(Table.Length, 31));
@@ -897,10 +897,10 @@ namespace AccessToExcel {
                           ProgressBar1.Value = (ProgressBar1.Value + 1);
                         }
                         Form2.Con.Close();
-                        incriment = ProgressBar1.Value;
+                        exportedCount = ProgressBar1.Value;
                     }
-                    if ((incriment < ProgressBar1.Maximum)) {
-                        ProgressBar1.Maximum = incriment;
+                    if ((exportedCount < ProgressBar1.Maximum)) {
+                        ProgressBar1.Maximum = exportedCount;
                     }
                     // xlOpenXMLWorkbook is the format matching the .xlsx extension; Excel refuses
                     // a save whose format does not match the extension.
@@ -919,7 +919,7 @@ namespace AccessToExcel {
                 }
             }
         }
-        public void treeprivew(string Table, System.Data.OleDb.OleDbConnection Cn) {
+        public void PreviewTable(string Table, System.Data.OleDb.OleDbConnection Cn) {
             OleDbDataAdapter dc;
             DataSet ds = new DataSet();
             Cn.Open();

@@ -24,12 +24,12 @@ namespace AccessToExcel.Tests {
         public void TreeprivewShowsTableRowsWithNulls() {
             using (User user = new User()) {
                 Convert convert = user.Convert(user.Open(User.Shop));
-                convert.treeprivew("Customers", Form2.Con);
+                convert.PreviewTable("Customers", Form2.Con);
                 Assert.Equal(new[] { "Id", "Name", "City" }, convert.DataGridView1.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText));
                 Assert.Equal(3, convert.DataGridView1.RowCount);
                 Assert.Equal("Chloé Dupont", convert.DataGridView1[1, 2].Value);
                 Assert.Equal(DBNull.Value, convert.DataGridView1[2, 1].Value);
-                convert.treeprivew("Order Details", Form2.Con);
+                convert.PreviewTable("Order Details", Form2.Con);
                 Assert.Equal("Gadget, large", convert.DataGridView1[1, 1].Value);
             }
         }
