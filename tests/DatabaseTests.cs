@@ -11,6 +11,7 @@ namespace AccessToExcel.Tests {
         public void OpenListsTablesUnderOneRootNode() {
             using (User user = new User()) {
                 Form1 main = user.Open(User.Shop);
+                // Opened a second time, the file replaces the list rather than adding to it.
                 main.Button1.PerformClick();
                 Assert.Single(Form1.TreeView1.Nodes);
                 Assert.Equal(new[] { "Customers", "Order Details", "Orders" }, Form1.TreeView1.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
@@ -21,7 +22,7 @@ namespace AccessToExcel.Tests {
         }
         
         [Fact]
-        public void TreeprivewShowsTableRowsWithNulls() {
+        public void PreviewTableShowsTableRowsWithNulls() {
             using (User user = new User()) {
                 Convert convert = user.Convert(user.Open(User.Shop));
                 convert.PreviewTable("Customers", Form2.Con);
