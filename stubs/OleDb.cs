@@ -18,7 +18,10 @@ namespace System.Data.OleDb {
         
         internal readonly string DataSource;
         
+        // Read on the first Open only: the exports open and close the connection for every table.
         private string[] tables;
+        
+        private bool open;
         
         public OleDbConnection(string connectionString) {
             DataSource = (string)new DbConnectionStringBuilder { ConnectionString = connectionString }["Data Source"];
@@ -26,14 +29,15 @@ namespace System.Data.OleDb {
         
         // Fails when the file is missing or is not an Access database.
         public void Open() {
-            if (tables != null) {
+            if (open) {
                 throw new InvalidOperationException("The connection was not closed. The connection's current state is open.");
             }
-            tables = Mdb("mdb-tables", "-1", DataSource).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            tables = tables ?? Mdb("mdb-tables", "-1", DataSource).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            open = true;
         }
         
         public void Close() {
-            tables = null;
+            open = false;
         }
         
         // The user tables, sorted by name as the provider gives them.
